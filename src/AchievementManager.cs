@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class AchievementManager
+{	
+	public AchievementManager()
+	{
+		
+	}
+	
+	public void ProcessAchievementValues()
+	{
+		double killTotal = 0;
+		int perfectRounds = 0;
+		int upgradeTotal = 0;
+		double highScore = 0;
+		double goldSpent = 0;
+		double playTimeInMinutes = 0;
+		double itemPickups = 0;
+		
+		// The statistic indices used here are fixed positions in the statistic list and must
+		// follow its order.
+		killTotal = BattleManager.battleManager.statisticData.statisticData[2].value;
+		perfectRounds = BattleManager.battleManager.statisticData.statisticData[12].value;
+		upgradeTotal = BattleManager.battleManager.statisticData.statisticData[7].value;
+		highScore = BattleManager.battleManager.statisticData.statisticData[3].value;
+		goldSpent = BattleManager.battleManager.statisticData.statisticData[11].value;
+		playTimeInMinutes = BattleManager.battleManager.statisticData.statisticData[6].value;
+		itemPickups = BattleManager.battleManager.statisticData.statisticData[13].value;
+		
+		
+		// Only web builds can call the portal page's JavaScript, so other platforms submit
+		// nothing.
+		if (cConstants.platform == cConstants.Platform.web)
+		{
+			// Score is sent from PlayerSettings, not read from the statistics list like the
+			// others.
+			Application.ExternalCall("kongregate.stats.submit", "Score", PlayerSettings.highScore);
+			Application.ExternalCall("kongregate.stats.submit", "Enemies Killed", killTotal);
+			Application.ExternalCall("kongregate.stats.submit", "Perfect Rounds", perfectRounds);
+			Application.ExternalCall("kongregate.stats.submit", "Upgrade Count", upgradeTotal);
+			Application.ExternalCall("kongregate.stats.submit", "Item Pickups", itemPickups);
+			Application.ExternalCall("kongregate.stats.submit", "Gold Spent", goldSpent);
+		}
+	}
+}
