@@ -25,7 +25,7 @@ public class AchievementManager
 		highScore = BattleManager.battleManager.statisticData.statisticData[3].value;
 		goldSpent = BattleManager.battleManager.statisticData.statisticData[11].value;
 		playTimeInMinutes = BattleManager.battleManager.statisticData.statisticData[6].value;
-		itemPickups = BattleManager.battleManager.statisticData.statisticData[13].value;
+		itemPickups = BattleManager.battleManager.statisticData.statisticData[6].value;
 		
 		
 		// Only web builds can call the portal page's JavaScript, so other platforms submit

@@ -29,7 +29,7 @@ public class ButtonRestart : MonoBehaviour
         SoundManager.soundManager.Play2DSound(SoundManager.Sounds.UIClick, 1.0f);
 
 		// Shows a confirmation popup with the restart question.
-		PopupCmp popup = PopupManager.popupManager.SetActivePopup(PopupManager.Popups.Confirmation, true, false, "Are you sure you want to restart?");
+		GameObject popup = PopupManager.popupManager.SetActivePopup(PopupManager.Popups.Confirmation, true, false, "Are you sure you want to restart?");
 		ButtonConfirmationYes buttonYes = popup.transform.FindChild("buttonYes").GetComponent<ButtonConfirmationYes>();
 		
 		// The Yes button calls Callback with true; No closes the popup without calling it.

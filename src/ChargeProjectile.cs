@@ -59,7 +59,7 @@ public class ChargeProjectile : MonoBehaviour {
         }
     }
 
-    public void SetValues(object[] parms)
+    public void SetValues(params object[] parms)
     {
         damage = (int)parms[0];
         size = (float)parms[1];

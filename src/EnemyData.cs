@@ -62,9 +62,9 @@ public class EnemyData
 		// Paired by position with shatterEnemies: weight 7 for -1 and weight 3 for a small
 		// asteroid.
 		enemyData[3].shatterChances = new int[] {7, 3};
-		// Enemy types are referenced through cConstants.EnemyTypes, so these entries depend on
+		// Enemy types are referenced through cConstants.Enemies, so these entries depend on
 		// that enum matching the ids used in this table.
-		enemyData[3].shatterEnemies = new int[] {-1, (int)cConstants.EnemyTypes.TYPE_ASTEROID_SMALL};
+		enemyData[3].shatterEnemies = new int[] {-1, (int)cConstants.Enemies.AsteroidSmall};
 		
 		enemyData[4].prefabPath ="Enemies/prefabEnemyAsteroidLarge";
 		
@@ -80,7 +80,7 @@ public class EnemyData
 		
 		enemyData[4].shatterTimes = 1;
 		enemyData[4].shatterChances = new int[] {6, 4};
-		enemyData[4].shatterEnemies = new int[] {-1, (int)cConstants.EnemyTypes.TYPE_ASTEROID_MED};
+		enemyData[4].shatterEnemies = new int[] {-1, (int)cConstants.Enemies.AsteroidMed};
 		
 		enemyData[5].prefabPath ="Enemies/prefabEnemyAsteroidHuge";
 		

@@ -18,6 +18,8 @@ public class GameSetup : MonoBehaviour
 	{
 		PlayerSettings.InitKeys();
 		
+		Social.localUser.Authenticate(ProcessAuthentication);
+		
 		SetCameraAspectRatio.Init();
 		
 		StartCoroutine(PreLoad ());

@@ -24,13 +24,13 @@ public class StatisticData
 		statisticData[(int)cConstants.Statistics.ShotsHit].name = "Shots Hit";
 		statisticData[(int)cConstants.Statistics.EnemiesKilled].name = "Enemies Killed";
 		statisticData[(int)cConstants.Statistics.BombsFired].name = "Bombs Fired";
-		statisticData[(int)cConstants.Statistics.Reloads].name = "Times Reloaded";
-		statisticData[(int)cConstants.Statistics.SecondaryShopsFound].name = "Secret Shops Found";
+		statisticData[(int)cConstants.Statistics.ReloadCount].name = "Times Reloaded";
+		statisticData[(int)cConstants.Statistics.SecretShopFound].name = "Secret Shops Found";
 		statisticData[(int)cConstants.Statistics.ItemPickups].name = "Item Pickups";
-		statisticData[(int)cConstants.Statistics.Upgrades].name = "Number of Upgrades";
+		statisticData[(int)cConstants.Statistics.UpgradeCount].name = "Number of Upgrades";
 		statisticData[(int)cConstants.Statistics.DamageDealt].name = "Damage Dealt";
 		statisticData[(int)cConstants.Statistics.DamageTaken].name = "Damage Taken";
-		statisticData[(int)cConstants.Statistics.GoldEarned].name = "Gold Earned";
+		statisticData[(int)cConstants.Statistics.GoldEarn].name = "Gold Earned";
 		statisticData[(int)cConstants.Statistics.GoldSpent].name = "Gold Spent";
 		statisticData[(int)cConstants.Statistics.PerfectRounds].name = "Perfect Rounds";
 		statisticData[(int)cConstants.Statistics.Points].name = "Points";

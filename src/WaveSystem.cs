@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using ZalriRel;
-using ZalriRel.LoadSave;
 
 public class WaveSystem : MonoBehaviour
 {
