@@ -36,7 +36,7 @@ namespace Scenes
 			Make.Object(cConstants.AUXTURRETSLOT + "0").At(-14, 0, 4);
 			Make.Object(cConstants.AUXTURRETSLOT + "1").At(14, 0, 4);
 			Patterns();
-			Destroyer("destroyerBottom", 0, -25, new Vector3(200, 50, 10));
+			Destroyer("destroyerBottom", 0, -25, new Vector3(100, 50, 10));
 			Destroyer("destroyerLeft", -60, 45, new Vector3(10, 50, 200));
 			Destroyer("destroyerRight", 60, 45, new Vector3(10, 50, 200));
 
