@@ -291,7 +291,7 @@ public class EnemyUnit : MonoBehaviour{
 				BattleManager.battleManager.waveSystem.ModifyWaveKillCount(1);
 				
 				//Player Score
-				BattleManager.battleManager.player.ModifyStat(Player.Statistics.Score, (int)(points*BattleManager.battleManager.player.GetPointShipMultiplier(false)), true);
+				BattleManager.battleManager.player.ModifyStat(Player.Statistics.Score, (int)(points*BattleManager.battleManager.player.GetPointShipMultiplier(false)), false);
 				BattleManager.battleManager.player.ModifyStat(Player.Statistics.Gold, gold, true);
 				
 				//Cluster
