@@ -30,6 +30,7 @@ public class iTween : MonoBehaviour
 		{
 			shake = target.AddComponent<iTween>();
 			shake.kind = Kind.Shake;
+			shake.enabled = false;
 		}
 		if (!shake.enabled) shake.startPosition = target.transform.position;
 		shake.enabled = true;
