@@ -64,7 +64,7 @@ public class BattleTests : GameTest
 
 		Run("press", "release");
 		Assert.Equal(49, Player.GetAmmo());
-		Assert.Equal(1, GameObject.FindGameObjectsWithTag("Bullet").Length);
+		Assert.Single(GameObject.FindGameObjectsWithTag("Bullet"));
 		Assert.Equal(1, Stat(cConstants.Statistics.ShotsFired));
 		Run("press", "release");
 		Assert.Equal(49, Player.GetAmmo());
@@ -168,7 +168,7 @@ public class BattleTests : GameTest
 		Assert.Equal(120, Player.GetHealth());
 		Assert.Equal(1f, Player.GetPointShipMultiplier());
 		Assert.Equal(0, Player.GetScore());
-		Assert.Equal(0, GameObject.FindGameObjectsWithTag("Enemy").Length);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
 		Assert.Equal(30, Stat(cConstants.Statistics.DamageTaken));
 	}
 
@@ -179,7 +179,7 @@ public class BattleTests : GameTest
 		BattleManager.battleManager.enemyManager.SpawnEnemy(1, new Vector3(-35, 0, 20));
 		Run("seconds 4");
 
-		Assert.Equal(0, GameObject.FindGameObjectsWithTag("Enemy").Length);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
 		Assert.Equal(0f, BattleManager.battleManager.waveSystem.activeWaveEnemies);
 		Assert.Equal(0, Player.GetScore());
 	}
@@ -231,7 +231,7 @@ public class BattleTests : GameTest
 		WaveSystem waves = BattleManager.battleManager.waveSystem;
 		waves.ResumeWave();
 		Run("seconds 20");
-		Assert.True(GameObject.FindGameObjectsWithTag("Enemy").Any(e => e.GetComponent<EnemyUnit>().onPath));
+		Assert.Contains(GameObject.FindGameObjectsWithTag("Enemy"), e => e.GetComponent<EnemyUnit>().onPath);
 
 		for (int second = 0; second < 60 && Find("prefabWaveBonus(Clone)") == null; second++) Run("seconds 1");
 		string card = Run("show");
