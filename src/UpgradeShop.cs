@@ -95,7 +95,7 @@ public class UpgradeShop : MonoBehaviour
         }
 		
         //do sorting routine
-        int[] sortedIndex = ZalriRel.Utilities.SortArray<int>(tempIndex.ToArray(), appearCue.ToArray(),true);
+        int[] sortedIndex = ZalriRel.Utilities.SortArray<int>(tempIndex.ToArray(), appearCue.ToArray(),storeIndex != 2);
 
 		//reverse sort for secret shop: highest cost at top of list
 		if (storeIndex == 2)
