@@ -128,7 +128,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material();
 
 		/// <summary>The bounds of a unit mesh under this transform's position and scale.</summary>
