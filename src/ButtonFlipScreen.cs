@@ -16,10 +16,9 @@ public class ButtonFlipScreen : MonoBehaviour
 		PlayerSettings.SetKey(PlayerSettings.PlayerKey.flipScreen, ZalriRel.Utilities.ToggleBoolean(PlayerSettings.flipScreen));
 		ToggleImage();
 		SoundManager.soundManager.Play2DSound(SoundManager.Sounds.UIClick, 1.0f);
-		// Used before the null check below, so this assumes a BattleManager exists.
-		BattleManager.battleManager.uiManager.FlipScreen(PlayerSettings.flipScreen);
 		if (BattleManager.battleManager)
 		{
+			BattleManager.battleManager.uiManager.FlipScreen(PlayerSettings.flipScreen);
 			BattleManager.battleManager.SetCamera();
 		}
 	}

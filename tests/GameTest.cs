@@ -17,6 +17,7 @@ public abstract class GameTest : IDisposable
 		cConstants.platform = cConstants.Platform.web;
 		cConstants.debugMode = false;
 		GameSetup.preLoaded = false;
+		BattleManager.battleManager = null; // a new process holds no battle from an earlier test
 		Engine.Out = log;
 		Engine.Start("sceneMainMenu");
 	}

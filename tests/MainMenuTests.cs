@@ -88,6 +88,7 @@ public class MainMenuTests : GameTest
 			Assert.Equal(1f, Find("toggle" + toggle).transform.FindChild("spriteCheckMark").GetComponent<UISprite>().alpha);
 		}
 		Assert.True(PlayerSettings.flipScreen && PlayerSettings.hideInstructions && PlayerSettings.ignoreDialogs);
+		Assert.Equal(0, UnityEngine.Hosting.Engine.Exceptions);
 
 		Assert.Contains("popup PopupCredits(Clone)", Run("click buttonCredits", "show"));
 		Assert.Contains("popup PopupOptions", Run("click buttonOkay", "show"));
