@@ -132,12 +132,11 @@ public class Player : MonoBehaviour {
 				break;
 			case Statistics.Gold:
 
-				// Negative gold means spending, which plays the coin sound and is logged as spent
-				// rather than earned.
+				// Negative gold means spending, which plays the coin sound; the buy buttons
+				// log it as spent.
 				if( amount < 0 )
 				{
 					SoundManager.soundManager.Play2DSound( SoundManager.Sounds.Coin );
-					BattleManager.battleManager.statisticData.ModifyStatValue( cConstants.Statistics.GoldSpent, amount );
 				}
 				else
 				{
@@ -218,7 +217,7 @@ public class Player : MonoBehaviour {
 
 		BattleManager.battleManager.uiManager.UpdateHPBar( hit );
 
-		if( ( health == maxHealth ) && ( GetAttribute( cConstants.Attributes.AutoRepair ) > 0 ) )
+		if( ( health == maxHealth ) && ( GetAttribute( cConstants.Attributes.AutoRepair, true ) > 0 ) )
 		{
 			BattleManager.battleManager.uiManager.SwitchRepairState( UIManager.RepairState.On );
 		}

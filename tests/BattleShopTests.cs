@@ -286,12 +286,19 @@ public class BattleShopTests : GameTest
 		Battle.enemyManager.SpawnEnemy((int)cConstants.Enemies.AsteroidTiny, new Vector3(0, 0, 60));
 		Assert.True(ShootNearestEnemy());
 		Run("seconds 1");
+		Player.ModifyAttributeLevel(cConstants.Attributes.TurretSlots, 1);
+		Player.ModifyStat(Player.Statistics.Gold, 40);
+		Run("click buttonShop");
+		Click("Damage");
+		Run("click buttonOkay", "click buttonExpansionShop");
+		Click("Homing Missiles");
+		Run("click buttonOkay");
 		GameOver();
 		string stats = Run("click buttonStats", "show");
 
 		Assert.Contains("popup PopupStats(Clone)", stats);
 		Assert.Equal(14, stats.Split('\n').Count(line => line.StartsWith("labelStatName: ")));
-		foreach (string row in new[] { "Shots Fired: 1", "Shots Hit: 1", "Enemies Killed: 1", "Damage Dealt: 5", "Damage Taken: 9999", "Gold Earned: 1", "Points: 2", "Bombs Fired: 0" })
+		foreach (string row in new[] { "Shots Fired: 1", "Shots Hit: 1", "Enemies Killed: 1", "Damage Dealt: 5", "Damage Taken: 9999", "Gold Earned: 41", "Gold Spent: 40", "Points: 2", "Bombs Fired: 0" })
 			Assert.Matches("labelStatName: " + row.Replace(": ", "\\r?\\nlabelStatValue: ") + "\\r?\\n", stats);
 		Assert.Contains("popup PopupGameOver", Run("click buttonOkay", "show"));
 	}

@@ -288,6 +288,9 @@ public class BattleTests : GameTest
 		Run("seconds 6");
 		Assert.Equal(1.25f, Player.GetPointShipMultiplier());
 		BattleManager.battleManager.enemyManager.KillEnemies();
+		Player.ModifyHealth(-20);
+		Player.ModifyHealth(20);
+		Assert.Equal(0f, Find("spriteRepair").GetComponent<UISprite>().alpha);
 
 		Player.ModifyAttributeLevel(cConstants.Attributes.AutoRepair, 5);
 		Assert.Equal(0.25f, Find("spriteRepair").GetComponent<UISprite>().alpha);
