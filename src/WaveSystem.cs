@@ -542,7 +542,7 @@ public class WaveSystem : MonoBehaviour
         }
 
         BattleManager.battleManager.player.ModifyStat(Player.Statistics.Gold, finalGold,true);
-        BattleManager.battleManager.player.ModifyStat(Player.Statistics.Score, finalScore,true);
+        BattleManager.battleManager.player.ModifyStat(Player.Statistics.Score, finalScore,false);
         StartCoroutine(BattleManager.battleManager.turretController.Reload(true));
 
         return new object[]{finalGold,finalScore,index,bonusTimeFromWave,_isChallengeWave};

@@ -35,6 +35,10 @@ public class BattleRulesTests : GameTest
 		Assert.Equal(33 + 40, (int)capped[0]);
 		Assert.Equal(495 + 40, (int)capped[1]);
 
+		Player.SetPointShipMultiplier(0.5f);
+		int score = Player.GetScore();
+		Assert.Equal(score + (int)waves.DoWaveBonus(2, 1f)[1], Player.GetScore());
+
 		int gold = Player.GetGold();
 		Assert.Equal(new object[] { 0, 0 }, waves.DoWaveBonus(1, 0.1f).Take(2).ToArray());
 		Assert.Equal(gold, Player.GetGold());
