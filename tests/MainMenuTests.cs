@@ -27,7 +27,7 @@ public class MainMenuTests : GameTest
 		string screen = Run("frames 1", "show");
 
 		Assert.DoesNotContain("HI-SCORE", screen);
-		Assert.NotNull(Find("loadingSymbol"));
+		Assert.Contains("loadingSymbol: Loading...", screen);
 	}
 
 	[Fact]

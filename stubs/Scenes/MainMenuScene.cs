@@ -28,7 +28,7 @@ namespace Scenes
 			storeLink.gameObject.AddComponent<ButtonAppstore>();
 			Make.Toggle<ButtonHardcoreMode>("toggleHardcore", "buttonHardcore", menu);
 
-			mainMenu.loadingSymbol = Make.Label("loadingSymbol", menu, "Loading...").gameObject;
+			mainMenu.loadingSymbol = Make.Label("loadingSymbol", uiCamera, "Loading...").gameObject;
 			mainMenu.labelVersion = Make.Label("labelVersion", menu);
 			mainMenu.labelHighScore = Make.Label("labelHighScore", menu);
 
