@@ -141,12 +141,10 @@ namespace Scenes
 			Make.Label("labelName", row);
 			Make.Label("labelLevel", row);
 			Make.Label("labelDescription", row);
-			GameObject buy = Make.Sprite("buttonBuy", row).gameObject;
+			GameObject buy = Make.Button<ButtonBuyUpgrade>("buttonBuy", row).gameObject;
 			buy.tag = "ButtonBuy";
 			buy.AddComponent<BoxCollider>();
 			buy.AddComponent<UIButton>();
-			Make.Sprite("spriteOver", buy, 0f);
-			buy.AddComponent<ButtonBuyUpgrade>();
 			Make.Sprite("spriteGoldIcon", Make.Label("labelPrice", buy).gameObject);
 			Make.Sprite("spriteIcon", row);
 			Make.Sprite("spriteLevelBar", Make.Sprite("spriteLevelBarBG", row).gameObject);
@@ -173,11 +171,9 @@ namespace Scenes
 			Make.Label("labelDescription", row);
 			Make.Label("labelUpgradeTitle", row, "Next upgrade:");
 			Make.Label("labelUpgradeText", row);
-			GameObject buy = Make.Sprite("buttonBuy", row).gameObject;
+			GameObject buy = Make.Button<ButtonBuyTurret>("buttonBuy", row).gameObject;
 			buy.AddComponent<UIButton>();
-			Make.Sprite("spriteOver", buy, 0f);
 			Make.Label("labelPrice", buy);
-			buy.AddComponent<ButtonBuyTurret>();
 			Make.Button<ButtonSellTurret>("buttonSell", row);
 			Make.Sprite("spriteIcon", row);
 			Make.Sprite("spriteLevelBar", Make.Sprite("spriteLevelBarBG", row).gameObject);
@@ -192,10 +188,7 @@ namespace Scenes
 			Make.Label("labelDialog", dialog);
 			Make.Sprite("spriteIcon", dialog);
 			Make.Sprite("spriteBG", dialog);
-			GameObject button = Make.Sprite("buttonOkay", dialog).gameObject;
-			Make.Sprite("spriteOver", button, 0f);
-			Make.Label("labelOkay", button, "Okay");
-			button.AddComponent<ButtonDialog>();
+			Make.Label("labelOkay", Make.Button<ButtonDialog>("buttonOkay", dialog).gameObject, "Okay");
 			return dialog;
 		}
 
