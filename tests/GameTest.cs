@@ -16,10 +16,8 @@ public abstract class GameTest : IDisposable
 		File.Delete("PlayerPrefs.txt");
 		cConstants.platform = cConstants.Platform.web;
 		cConstants.debugMode = false;
-		GameSetup.preLoaded = false;
-		BattleManager.battleManager = null; // a new process holds no battle from an earlier test
 		Engine.Out = log;
-		Engine.Start("sceneMainMenu");
+		Restart();
 	}
 
 	public void Dispose()
@@ -41,6 +39,7 @@ public abstract class GameTest : IDisposable
 	protected void Restart()
 	{
 		GameSetup.preLoaded = false;
+		BattleManager.battleManager = null; // a new process holds no battle from an earlier one
 		Engine.Start("sceneMainMenu");
 	}
 
