@@ -82,10 +82,9 @@ public class AttributeData
 		
 		attributeData[(int)cConstants.Attributes.Autofire].name = "Autofire";
 		attributeData[(int)cConstants.Attributes.Autofire].description = "Adds rapid fire ability";
-		// A single cost with a single level value. The final loop still gives this a maxLevel of
-		// 1, because of its floor.
+		// A single cost buys the one level: value 0 without it, 1 with it.
 		attributeData[(int)cConstants.Attributes.Autofire].upgradeCosts = new int[] { 25 };
-		attributeData[(int)cConstants.Attributes.Autofire].levelValues = new float[] { 1 };
+		attributeData[(int)cConstants.Attributes.Autofire].levelValues = new float[] { 0, 1 };
 		attributeData[(int)cConstants.Attributes.Autofire].storeIndex = 2;
 		
 		attributeData[(int)cConstants.Attributes.Pierce].name = "Pierce";
@@ -174,8 +173,7 @@ public class AttributeData
 		for (int i = 0; i < attributeData.Length; i++)
 		{
 			// maxLevel is the number of purchasable levels. With six level values it is 5, and
-			// with {0, 1} it is 1. With a single value, as for Autofire, the Max floor still gives
-			// 1 rather than 0.
+			// with {0, 1} it is 1. With a single value the Max floor still gives 1 rather than 0.
 			attributeData[i].maxLevel = Mathf.Max(1, attributeData[i].levelValues.Length - 1);
 			
 			// Every attribute starts at its base value, levelValues[0].

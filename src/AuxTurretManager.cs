@@ -132,9 +132,8 @@ public class AuxTurretManager : MonoBehaviour
 	
 	public int GetFirstEmptySlot()
 	{
-		// Unlike GetEmptySlots, this has no slotCount cap, so more than two player slots would
-		// index past the arrays.
-		for (int i = 0; i < GetPlayerSlots(); i++)
+		// Capped at slotCount, as in GetEmptySlots.
+		for (int i = 0; i < Mathf.Min(slotCount, GetPlayerSlots()); i++)
 		{
 			if (GetActiveTurrets(i) == cConstants.AuxTurrets.None)
 			{

@@ -162,7 +162,8 @@ public class EnemyUnit : MonoBehaviour{
 			temp.transform.position = inWorldPos;
 		}
 		
-		if (life <= 0){
+		// didEffect is set by the first death, so a later hit in the same frame rolls no loot.
+		if (life <= 0 && !didEffect){
 			//Roll for loot
 			int rolledItem = ZalriRel.Utilities.WeightedChoiceInts(dropLootItemIds, dropLootRates);
 			BattleManager.battleManager.itemManager.SpawnItem(rolledItem,transform.position.x,transform.position.z);

@@ -50,9 +50,9 @@ public class PopupManager : MonoBehaviour
 
             if (!fromQueue)
             {
-                // Passing queueCurrent stops RemoveActivePopup from popping the queue, which would
-                // replace the popup being opened.
-                RemoveActivePopup(queueCurrent);
+                // Passing true stops RemoveActivePopup from popping the queue, which would
+                // replace the popup being opened; a queued popup waits until this one closes.
+                RemoveActivePopup(true);
 
                 // Create the object at the desired position
                 activePopup = Instantiate(PopupToShow(popup), new Vector3(0,0,0), Quaternion.identity) as GameObject;
