@@ -51,10 +51,10 @@ public class ButtonDialog : MonoBehaviour
 			_labelDialog.text = _dialog[_dialog.Length - dialogNum];
 			dialogNum--;
 			
-			if (dialogNum <= 1)
+			if (dialogNum <= 0)
 			{
 				_labelOkay = this.transform.FindChild("labelOkay").GetComponent<UILabel>();
-				// The label switches to "Okay" once at most one page is left.
+				// The label switches to "Okay" on the last page.
 				_labelOkay.text = "Okay";
 			}
 		}

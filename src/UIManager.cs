@@ -31,11 +31,12 @@ public class UIManager : MonoBehaviour {
     GameObject curDialog;
     DialogDef curDialogData;
     /// <summary>
-    /// Screen width relative to the asset reference height, read once when the component is
-    /// created; later resolution changes are not picked up.
+    /// Screen width relative to the asset reference height, read once in Awake; later resolution
+    /// changes are not picked up.
     /// </summary>
-    private float toScale = (float)Screen.width / (float)cConstants.assetResHeight;
+    private float toScale;
     List<GameObject> activeDialogs = new List<GameObject>();
+    List<DialogDef> activeDialogData = new List<DialogDef>();
     public GameObject buttonExpansionShop;
 
     public UIWidget damageWarning;
@@ -56,6 +57,7 @@ public class UIManager : MonoBehaviour {
     Transform uiRoot;
 
     void Awake() {
+        toScale = (float)Screen.width / (float)cConstants.assetResHeight;
         labelScore = GameObject.Find(cConstants.SCORELABEL).GetComponent<UILabel>();
         labelGold = GameObject.Find(cConstants.GOLDLABEL).GetComponent<UILabel>();
         labelAmmo = GameObject.Find(cConstants.AMMOLABEL).GetComponent<UILabel>();
@@ -168,7 +170,7 @@ public class UIManager : MonoBehaviour {
         newScale = Mathf.Max(newScale, 0);
         hpBar.transform.localScale = new Vector3(newScale, 1, 1);
         if (isDamage) {
-            StartCoroutine(Effects.FlashColorNew(hpBar.color, Color.red, 1f));
+            StartCoroutine(Effects.FlashColorNew(hpBar, Color.red, 1f));
         }
     }
 
@@ -275,9 +277,8 @@ public class UIManager : MonoBehaviour {
         activeDialogs[activeDialogs.Count-1].transform.parent = uiRoot;
         activeDialogs[activeDialogs.Count-1].transform.localScale = new Vector3(cConstants.assetToScale, cConstants.assetToScale, cConstants.assetToScale);
         activeDialogs[activeDialogs.Count-1].GetComponent<DialogCmp>().SetContents(dialogData.dialog, dialogData.spriteIcon, dialogData.spriteBG);
-        // Overwritten by every call, so CloseDialog follows the nextDialog of the most recently
-        // created dialog, not of the one being closed.
-        curDialogData = dialogData;
+        // Kept beside its dialog, so CloseDialog follows the nextDialog of the one it closes.
+        activeDialogData.Add(dialogData);
 
         // curDialog tracks the dialog on screen; when one is already showing, the new one waits in
         // the queue instead of replacing it.
@@ -294,15 +295,17 @@ public class UIManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Closes the front dialog and shows the next queued one. When the queue empties it either
-    /// chains to nextDialog or unpauses; the two branches must stay in this order because the chain
-    /// call refills the queue.
+    /// Closes the front dialog and shows the next queued one. A closed dialog with a nextDialog
+    /// chains to it, behind any dialogs still queued; when the queue empties without a chain it
+    /// unpauses. The two branches must stay in this order because the chain call refills the queue.
     /// </summary>
     public void CloseDialog() {
 
         if (activeDialogs.Count > 0) {
             Destroy(activeDialogs[0]);
             activeDialogs.RemoveAt(0);
+            curDialogData = activeDialogData[0];
+            activeDialogData.RemoveAt(0);
         }
 
         if (activeDialogs.Count > 0) {
@@ -310,17 +313,18 @@ public class UIManager : MonoBehaviour {
             curDialog = activeDialogs[0];
         }
 
-        // Chaining only happens once the queue is empty and nextDialog is set (-1 means end).
-        // curDialog is cleared first so CreateDialog treats the chained dialog as the visible one.
-        if (activeDialogs.Count <= 0 && curDialogData.nextDialog != -1 && !PlayerSettings.ignoreDialogs) {
-            Destroy(curDialog.gameObject);
-            curDialog = null;
+        // Chaining happens when nextDialog is set (-1 means end). With the queue empty, curDialog
+        // is cleared first so CreateDialog treats the chained dialog as the visible one.
+        if (curDialogData.nextDialog != -1 && !PlayerSettings.ignoreDialogs) {
+            if (activeDialogs.Count <= 0) {
+                Destroy(curDialog.gameObject);
+                curDialog = null;
+            }
             // Create dialog at dialogIndex
             GameObject dialog = CreateDialog(BattleManager.battleManager.dialogData.dialogData[curDialogData.nextDialog]);
         }
-        // The && terms bind tighter than ||, so with ignoreDialogs set this branch runs even when
-        // the queue still holds dialogs or curDialog is null.
-        if (activeDialogs.Count <= 0 && curDialog != null && curDialogData.nextDialog == -1 || PlayerSettings.ignoreDialogs) {
+        // Ignored dialogs end their chain here, but the queue still shows before play resumes.
+        if (activeDialogs.Count <= 0 && curDialog != null && (curDialogData.nextDialog == -1 || PlayerSettings.ignoreDialogs)) {
             Destroy(curDialog.gameObject);
             BattleManager.battleManager.uiManager.clickShield.SetActive(false);
             Clock.clock.ResumeGame();

@@ -190,7 +190,8 @@ namespace ZalriRel
 				yield return null;
 			}
 			
-			Color newColor = GetObjectColor(obj);
+			// A GUIText flashes through its material, so its colour is read back from there.
+			Color newColor = obj.GetComponent<GUIText>() != null ? obj.guiText.material.color : GetObjectColor(obj);
 			t = 0;
 			
 			while(t < 1)
@@ -212,21 +213,21 @@ namespace ZalriRel
 				obj.renderer.material.color = Color.white;
 		}
 		
-		// This will flash the incoming color by changing the color of the objRender.
-		public static IEnumerator FlashColorNew(Color objColor, Color flashColor, float flashTime = 1.0f)
+		// This will flash the widget's color into flashColor and back to white, as FlashColor ends.
+		public static IEnumerator FlashColorNew(UIWidget widget, Color flashColor, float flashTime = 1.0f)
 		{
 			float t = 0f;
 			
 			while(t < 1)
 			{
-				objColor = Vector4.Lerp(objColor,flashColor,t);
+				widget.color = Vector4.Lerp(widget.color,flashColor,t);
 				
 				t += (Time.deltaTime/flashTime);
 				
 				yield return null;
 			}
 			
-			objColor = Color.red;
+			widget.color = Color.white;
 		}
 		
 		/// <summary>
@@ -278,6 +279,12 @@ namespace ZalriRel
 				
 				yield return null;
 			}
+			
+			// The loop's last step applies a t below 1, so the full alpha is set at the end.
+			if(obj.GetComponent<GUIText>() != null)
+				obj.guiText.material.color = new Vector4(r,g,b,1);
+			else
+				obj.renderer.material.color = new Vector4(r,g,b,1);
 		}
 
 		/// <summary>
@@ -314,10 +321,10 @@ namespace ZalriRel
 		
 
 		/// <summary>
-		/// color is a copy, so the caller's value is not changed by this routine.
+		/// Fades the widget's color out from its alpha to 0.
 		/// </summary>
-		public static IEnumerator FadeOutNew(Color color, float time, float fadeDelay = 0f){
-			Color originalColor = color;
+		public static IEnumerator FadeOutNew(UIWidget widget, float time, float fadeDelay = 0f){
+			Color originalColor = widget.color;
 			float t = 0f;
 			float r = originalColor.r;	//original r value of object color
 			float g = originalColor.g;
@@ -327,7 +334,7 @@ namespace ZalriRel
 			
 			while(t < 1)//amount faded out
 			{
-				color = Vector4.Lerp(originalColor,new Vector4(r,g,b,1-t),t);
+				widget.color = Vector4.Lerp(originalColor,new Vector4(r,g,b,1-t),t);
 				
 				t += (Time.deltaTime/(time-fadeDelay));			
 				
@@ -375,10 +382,11 @@ namespace ZalriRel
 			while(t < 1)
 			{
 				obj.transform.position = Vector3.Lerp(originalPosition,toPosition,t);
-				// t may step past 1, so the final position can stop just short of toPosition.
 				t += Time.deltaTime/time;
 				yield return null;
 			}
+			// The last step applied a t below 1, so the move ends exactly on toPosition.
+			obj.transform.position = toPosition;
 		}
 		
 		public static IEnumerator ScaleObject(GameObject obj, float amount, float time)
@@ -393,6 +401,7 @@ namespace ZalriRel
 				t += Time.deltaTime/time;
 				yield return null;
 			}
+			obj.transform.localScale = new Vector3(originalScale.x*amount, originalScale.y*amount,originalScale.z*amount);
 		}
 	}
 }
