@@ -134,17 +134,16 @@ public class UpgradeShop : MonoBehaviour
 		//update the prices on the upgrade list
 		if (UpgradeCmps.Count > 0)
 		{
-			// Indexes UpgradeCmps by attribute number, so this matches only when the list holds
-			// every attribute in enum order.
-			for (int i = 0;i < cConstants.attributeCount; i++)
+			// Each row's attribute is the one its buy button was given by SetContents.
+			for (int i = 0;i < UpgradeCmps.Count; i++)
 			{
 				//check related upgrades
-				AttributeDef attrDef = BattleManager.battleManager.player.attributeData.attributeData[i];
+				AttributeDef attrDef = BattleManager.battleManager.player.attributeData.attributeData[UpgradeCmps[i].transform.FindChild("buttonBuy").GetComponent<ButtonBuyUpgrade>().index];
 				
 				//update prices
 				if (attrDef.level < attrDef.maxLevel)
 				{
-					int upgradeCost = BattleManager.battleManager.player.attributeData.attributeData[i].upgradeCosts[BattleManager.battleManager.player.attributeData.attributeData[i].level];
+					int upgradeCost = attrDef.upgradeCosts[attrDef.level];
 			
 					Transform buttonBuy = UpgradeCmps[i].transform.FindChild("buttonBuy");
 					

@@ -1039,7 +1039,8 @@ public class WaveData {
         for (int i = 0; i < waveData[14].sequenceCount; i++) {
             waveData[14].wavesequence.Add(new SequenceDef());
         }
-        waveData[14].waveSequenceTimes = new float[] { 0f, 3f, 4f, 14f, 20f, 25f };
+        // Sequences 5 and 6 both start at 25 as a mirrored pair.
+        waveData[14].waveSequenceTimes = new float[] { 0f, 3f, 4f, 14f, 20f, 25f, 25f };
 
         // Kind 9 appears here for the first time, at 0, in the middle, ahead of the two flanking
         // groups at 3 and 4.
@@ -1321,8 +1322,8 @@ public class WaveData {
         for (int i = 0; i < waveData[17].sequenceCount; i++) {
             waveData[17].wavesequence.Add(new SequenceDef());
         }
-        // Sequences 1 and 2 both start at 8 as a mirrored pair.
-        waveData[17].waveSequenceTimes = new float[] { 2f, 8f, 8f, 15f, 25f };
+        // Sequences 1 and 2 both start at 8 as a mirrored pair; the lone kind 10 comes at 35.
+        waveData[17].waveSequenceTimes = new float[] { 2f, 8f, 8f, 15f, 25f, 35f };
 
         waveData[17].wavesequence[0].enemyList = new int[]{ 4, 5, 11, 12 };
         waveData[17].wavesequence[0].enemyChances = new int[]{ 1, 2, 1, 2 };

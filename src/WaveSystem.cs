@@ -304,9 +304,10 @@ public class WaveSystem : MonoBehaviour
         }
         else
         {
-            // No dialog or new sequences in endless waves, but the last scripted wave's sequence
-            // flags and times stay in place.
+            // No dialog or sequences in endless waves; the sequence list was cleared above.
             _waveDialogCount = 0;
+            _waveHasSequence = false;
+            _sequenceCount = 0;
 
             
             // Progressive waves grow each value from the last wave's value, rounded to tenths or
