@@ -21,8 +21,7 @@ public class BackgroundScroll : MonoBehaviour
 			offsetX += Clock.clock.deltaTime * sideScrollSpeed;
 			offsetY += Clock.clock.deltaTime * scrollSpeed;
 			
-			// The offset wraps only above 1, so a negative speed makes it drift lower without
-			// bound.
+			// The offset wraps above 1, and below -1 for the default negative speed.
 			if( offsetX > 1.0f )
 			{
 				offsetX--;
@@ -31,6 +30,11 @@ public class BackgroundScroll : MonoBehaviour
 			if( offsetY > 1.0f )
 			{
 				offsetY--;
+			}
+			
+			if( offsetY < -1.0f )
+			{
+				offsetY++;
 			}
 			
 			renderer.material.mainTextureOffset = new Vector2( offsetX, offsetY );

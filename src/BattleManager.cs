@@ -167,9 +167,9 @@ public class BattleManager : MonoBehaviour
 		{
 			battleCamera.GetComponent<GlowEffect>().enabled = false;
 			battleCamera.GetComponent<MotionBlur>().enabled = false;
-			cameraBG.SetActive(true);
-			cameraBGTop.SetActive(true);
-			cameraBGOptimized.SetActive (false);
+			cameraBG.SetActive(false);
+			cameraBGTop.SetActive(false);
+			cameraBGOptimized.SetActive (true);
 		}
 		
 		// The aspect setup runs again after camera objects are switched on or off.

@@ -80,13 +80,12 @@ public class ButtonBuyUpgrade : MonoBehaviour
                 int cost = BattleManager.battleManager.player.attributeData.attributeData[index].upgradeCosts[BattleManager.battleManager.player.attributeData.attributeData[index].level];
                 if (BattleManager.battleManager.player.GetGold() >= cost && _attributeDef.level < _attributeDef.maxLevel)
                 {
+                    buttons[i].transform.parent.GetComponent<UIWidget>().color = Color.white;
                     buttons[i].GetComponent<BoxCollider>().enabled = true;
                     buttons[i].transform.FindChild("labelPrice").GetComponent<UIWidget>().color = Color.white;
                 }
                 else
                 {
-                    // Tints the parent red but never sets it back to white when the button becomes
-                    // affordable again.
                     buttons[i].transform.parent.GetComponent<UIWidget>().color = Color.red;
                     buttons[i].GetComponent<BoxCollider>().enabled = false;
                     buttons[i].transform.FindChild("labelPrice").GetComponent<UIWidget>().color = Color.red;

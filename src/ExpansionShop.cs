@@ -87,6 +87,7 @@ public class ExpansionShop : MonoBehaviour
 				int upgradeCost = TurretDataValues.GetUpgradeCost(auxTurret, auxLevel + 1);
 				if (BattleManager.battleManager.player.GetGold() >= upgradeCost && auxLevel < BattleManager.battleManager.auxTurretManager.maxLevel)
 				{
+					button.transform.parent.GetComponent<UIWidget>().color = Color.white;
 					button.GetComponent<UIButton>().enabled = true;
 					button.transform.FindChild("labelPrice").GetComponent<UILabel>().color = Color.white;
 				}

@@ -92,6 +92,8 @@ public class HomingMissile : MonoBehaviour
         _enemyUnit.TakeDamage(damage, false, false);
         FXManager.fxManager.PlayEffect(FXManager.FXList.Explosion, transform.position, Quaternion.identity);
         Destroy(gameObject);
+        // Destroy waits for the frame's end, so Update must not hit again before then.
+        enabled = false;
     }
 
     public void SetTarget(GameObject target) { _target = target; }

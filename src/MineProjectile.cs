@@ -101,17 +101,17 @@ public class MineProjectile : MonoBehaviour
     void CreateClusterMine()
     {
         float startOffset = Random.Range(0, 360);
+        // Raised before the copies are made, so each copy's Awake already sees its own level.
+        clusterLevel++;
 
         for (int i = 0; i < clusterSpawns; i++)
         {
-            // Instantiating gameObject copies this mine, including its current clusterLevel,
-            // before the increment below.
+            // Instantiating gameObject copies this mine, including its raised clusterLevel.
             GameObject _mPrime = (GameObject)Instantiate(gameObject, transform.position, transform.rotation);
             MineProjectile mine = _mPrime.GetComponent<MineProjectile>();
             mine.SetClusterValues(damage, duration, clusterTimes);
             // First split gives level 1 (Spread, a line of copies), second gives level 2 (Radial,
             // a ring); deeper levels use no pattern.
-            mine.clusterLevel++;
             switch (mine.clusterLevel)
             {
                 case 1:

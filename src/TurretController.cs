@@ -106,14 +106,14 @@ public class TurretController : MonoBehaviour {
 		Vector3 spawnPos;
 
 		int numShots = (int) BattleManager.battleManager.player.GetAttribute( cConstants.Attributes.NumShots );
+		float spacing = shotOffset;
 
 		cannonC.animation.Play();
 
 		if( BattleManager.battleManager.player.GetAttribute( cConstants.Attributes.MegaSpread, true ) > 0.0f )
 		{
-			// shotOffset is a field, so after MegaSpread is first applied the wider spacing stays
-			// for later shots.
-			shotOffset = 7.50f;
+			// Only this shot takes the wider spacing; shotOffset keeps the normal one.
+			spacing = 7.50f;
 			numShots += 5;
 		}
 
@@ -123,7 +123,7 @@ public class TurretController : MonoBehaviour {
 
 			// Shots fan out evenly around the aim, for example 3 shots at 2.5 degrees give -2.5, 0
 			// and +2.5.
-			GameObject bulletClone = (GameObject) Instantiate( bullet, spawnPos, rotOffset * Quaternion.Euler( 0, ( numShots - 1 ) * shotOffset * -1 / 2 + i * shotOffset, 0 ) );
+			GameObject bulletClone = (GameObject) Instantiate( bullet, spawnPos, rotOffset * Quaternion.Euler( 0, ( numShots - 1 ) * spacing * -1 / 2 + i * spacing, 0 ) );
 		}
 
 		SoundManager.soundManager.Play2DSound( SoundManager.Sounds.PlayerLaser );
