@@ -13,6 +13,7 @@ public class AttributeTableTests
 			Assert.Equal(System.Math.Max(1, attribute.levelValues.Length - 1), attribute.maxLevel);
 			Assert.Equal(0, attribute.level);
 			Assert.True(attribute.upgradeCosts.Length >= attribute.maxLevel, attribute.name + " lacks a cost");
+			Assert.True(attribute.levelValues.Length > attribute.maxLevel, attribute.name + " lacks a value at its top level");
 		}
 		Assert.Equal(1, table.attributeData[(int)cConstants.Attributes.Autofire].maxLevel);
 		Assert.Equal(2, table.attributeData[(int)cConstants.Attributes.TurretSlots].maxLevel);

@@ -64,6 +64,22 @@ public class BattleRulesTests : GameTest
 
 		waves.SetWave(30);
 		Assert.Contains("labelWaveIntro: Challenge Wave 6", Run("show"));
+
+		waves.SetWave(25);
+		waves.SetWave(27);
+		waves.ResumeWave();
+		Run("seconds 3");
+		Assert.Equal(0, UnityEngine.Hosting.Engine.Exceptions);
+		Assert.NotEmpty(GameObject.FindGameObjectsWithTag("Enemy"));
+	}
+
+	[Fact]
+	public void EveryScriptedSequenceHasAStartTime()
+	{
+		WaveDef[] waves = BattleManager.battleManager.waveData.waveData;
+		for (int wave = 1; wave < waves.Length; wave++)
+			for (int i = 0; i < waves[wave].sequenceCount; i++)
+				Assert.True(waves[wave].wavesequence[i].enemyCount == 0 || i < waves[wave].waveSequenceTimes.Length, "wave " + wave + " sequence " + i);
 	}
 
 	[Fact]
@@ -92,6 +108,13 @@ public class BattleRulesTests : GameTest
 		Run("frames 1");
 		tiny.TakeDamage(20);
 		Assert.Equal(105, Stat(cConstants.Statistics.DamageDealt));
+
+		EnemyUnit hitTwice = BattleManager.battleManager.enemyManager.SpawnEnemy(1, new Vector3(0, 0, 60)).GetComponent<EnemyUnit>();
+		Run("frames 1");
+		int explosions = UnityEngine.Hosting.Engine.Objects().Count(go => go.name == "effect_explode(Clone)");
+		hitTwice.TakeDamage(20);
+		hitTwice.TakeDamage(20);
+		Assert.Equal(explosions + 1, UnityEngine.Hosting.Engine.Objects().Count(go => go.name == "effect_explode(Clone)"));
 
 		Player.ModifyHealth(100);
 		Player.ModifyAmmo(100);
@@ -127,7 +150,17 @@ public class BattleRulesTests : GameTest
 		Assert.Null(Find("clickShield"));
 
 		ui.CreateDialog(dialogs[9]);
+		ui.CreateDialog(dialogs[12]);
+		Assert.Contains("labelDialog: I won't let you down, sir.", Run("click buttonOkay", "show"));
+		Assert.Contains("labelDialog: I'm with SDF", Run("click buttonOkay", "show"));
+		Assert.Contains("labelDialog: Arghh", Run("click buttonOkay", "show"));
+		Assert.DoesNotContain("labelDialog", Run("click buttonOkay", "show"));
+
+		ui.CreateDialog(dialogs[9]);
+		ui.CreateDialog(dialogs[12]);
 		PlayerSettings.ignoreDialogs = true;
+		Assert.Contains("labelDialog: I won't let you down, sir.", Run("click buttonOkay", "show"));
+		Assert.True(Clock.clock.isPaused);
 		Assert.DoesNotContain("labelDialog", Run("click buttonOkay", "show"));
 		Assert.False(Clock.clock.isPaused);
 	}

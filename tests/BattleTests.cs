@@ -170,6 +170,12 @@ public class BattleTests : GameTest
 		Assert.Equal(0, Player.GetScore());
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
 		Assert.Equal(30, Stat(cConstants.Statistics.DamageTaken));
+
+		UIWidget hpBar = Find("spriteHP").GetComponent<UIWidget>();
+		Run("seconds 0.5");
+		Assert.True(hpBar.color.g < 0.5f, "the HP bar flashes red");
+		Run("seconds 1");
+		Assert.Equal(Color.white, hpBar.color);
 	}
 
 	[Fact]

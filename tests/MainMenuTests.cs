@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -121,6 +122,12 @@ public class MainMenuTests : GameTest
 	{
 		Run("seconds 1");
 		Assert.Contains("popup PopupInstructions(Clone)", Run("click buttonInstructions", "show"));
+		Assert.DoesNotContain("popup", Run("click buttonOkay", "show"));
+
+		string screen = Run("click buttonOptions", "click buttonCredits", "click buttonInstructions", "show");
+		Assert.Equal(1, screen.Split('\n').Count(line => line.StartsWith("popup ")));
+		Assert.Contains("popup PopupInstructions(Clone)", screen);
+		Assert.Contains("labelTitle: Options", Run("click buttonOkay", "show"));
 		Assert.DoesNotContain("popup", Run("click buttonOkay", "show"));
 
 		Assert.Contains("OpenURL: https://www.facebook.com/", Run("click buttonFacebook"));
