@@ -137,15 +137,15 @@ public class UpgradeShop : MonoBehaviour
 			// Each row's attribute is the one its buy button was given by SetContents.
 			for (int i = 0;i < UpgradeCmps.Count; i++)
 			{
+				Transform buttonBuy = UpgradeCmps[i].transform.FindChild("buttonBuy");
+
 				//check related upgrades
-				AttributeDef attrDef = BattleManager.battleManager.player.attributeData.attributeData[UpgradeCmps[i].transform.FindChild("buttonBuy").GetComponent<ButtonBuyUpgrade>().index];
+				AttributeDef attrDef = BattleManager.battleManager.player.attributeData.attributeData[buttonBuy.GetComponent<ButtonBuyUpgrade>().index];
 				
 				//update prices
 				if (attrDef.level < attrDef.maxLevel)
 				{
 					int upgradeCost = attrDef.upgradeCosts[attrDef.level];
-			
-					Transform buttonBuy = UpgradeCmps[i].transform.FindChild("buttonBuy");
 					
 					//Grey-out buttons if not already disabled
 					if (BattleManager.battleManager.player.GetGold() >= upgradeCost && buttonBuy != null)
