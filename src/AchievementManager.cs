@@ -12,20 +12,14 @@ public class AchievementManager
 		double killTotal = 0;
 		int perfectRounds = 0;
 		int upgradeTotal = 0;
-		double highScore = 0;
 		double goldSpent = 0;
-		double playTimeInMinutes = 0;
 		double itemPickups = 0;
 		
-		// The statistic indices used here are fixed positions in the statistic list and must
-		// follow its order.
-		killTotal = BattleManager.battleManager.statisticData.statisticData[2].value;
-		perfectRounds = BattleManager.battleManager.statisticData.statisticData[12].value;
-		upgradeTotal = BattleManager.battleManager.statisticData.statisticData[7].value;
-		highScore = BattleManager.battleManager.statisticData.statisticData[3].value;
-		goldSpent = BattleManager.battleManager.statisticData.statisticData[11].value;
-		playTimeInMinutes = BattleManager.battleManager.statisticData.statisticData[6].value;
-		itemPickups = BattleManager.battleManager.statisticData.statisticData[6].value;
+		killTotal = BattleManager.battleManager.statisticData.statisticData[(int)cConstants.Statistics.EnemiesKilled].value;
+		perfectRounds = BattleManager.battleManager.statisticData.statisticData[(int)cConstants.Statistics.PerfectRounds].value;
+		upgradeTotal = BattleManager.battleManager.statisticData.statisticData[(int)cConstants.Statistics.UpgradeCount].value;
+		goldSpent = BattleManager.battleManager.statisticData.statisticData[(int)cConstants.Statistics.GoldSpent].value;
+		itemPickups = BattleManager.battleManager.statisticData.statisticData[(int)cConstants.Statistics.ItemPickups].value;
 		
 		
 		// Only web builds can call the portal page's JavaScript, so other platforms submit

@@ -10,7 +10,7 @@ public class AttributeData
 	/// The length must cover every cConstants.Attributes value used as an index below, or the
 	/// setters throw IndexOutOfRangeException.
 	/// </summary>
-	public AttributeDef[] attributeData = new AttributeDef[23];
+	public AttributeDef[] attributeData = new AttributeDef[cConstants.attributeCount];
 	
 	public AttributeData()
 	{

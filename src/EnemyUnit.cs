@@ -315,7 +315,7 @@ public class EnemyUnit : MonoBehaviour{
 			
 			//SFX
 			
-			if(enemyID == 7 || enemyID == 8 || enemyID == 9 || enemyID == 10 || enemyID == 17)
+			if(enemyID == (int)cConstants.Enemies.PirateLight || enemyID == (int)cConstants.Enemies.PirateMedium || enemyID == (int)cConstants.Enemies.PirateHeavy || enemyID == (int)cConstants.Enemies.PirateBoss || enemyID == 17)
 				SoundManager.soundManager.Play2DSound(SoundManager.Sounds.EnemyShipDeath, 1.0f);
 			else
 				SoundManager.soundManager.Play2DSound(SoundManager.Sounds.EnemyAsteroidBreak, 1.0f);

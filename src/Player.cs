@@ -193,9 +193,7 @@ public class Player : MonoBehaviour {
 			BattleManager.battleManager.statisticData.ModifyStatValue( cConstants.Statistics.DamageTaken, Mathf.Abs( amount ) );
 		}
 
-		// Index 1 of the attribute table is read as max health here, matching the MaxHealth
-		// attribute used elsewhere.
-		float maxHealth = attributeData.attributeData[1].levelValues[attributeData.attributeData[1].level];
+		float maxHealth = attributeData.attributeData[(int) cConstants.Attributes.MaxHealth].levelValues[attributeData.attributeData[(int) cConstants.Attributes.MaxHealth].level];
 
 		// While immune, health never changes but damage is still logged and the UI still
 		// refreshes.
@@ -293,7 +291,7 @@ public class Player : MonoBehaviour {
 
 	public bool GetAutofire()
 	{
-		if( attributeData.attributeData[9].level == attributeData.attributeData[9].maxLevel )
+		if( attributeData.attributeData[(int) cConstants.Attributes.Autofire].level == attributeData.attributeData[(int) cConstants.Attributes.Autofire].maxLevel )
 		{
 			return true;
 		}
@@ -305,7 +303,7 @@ public class Player : MonoBehaviour {
 
 	public bool GetPierce()
 	{
-		if( attributeData.attributeData[10].level == attributeData.attributeData[10].maxLevel )
+		if( attributeData.attributeData[(int) cConstants.Attributes.Pierce].level == attributeData.attributeData[(int) cConstants.Attributes.Pierce].maxLevel )
 		{
 			return true;
 		}
@@ -355,7 +353,7 @@ public class Player : MonoBehaviour {
 		// gains the new capacity.
 		if( attribute == cConstants.Attributes.MaxHealth && newLevel != oldLevel && newLevel >= 0 )
 		{
-			ModifyHealth( (int) ( attributeData.attributeData[1].levelValues[newLevel] - attributeData.attributeData[1].levelValues[oldLevel] ) );
+			ModifyHealth( (int) ( attributeData.attributeData[(int) cConstants.Attributes.MaxHealth].levelValues[newLevel] - attributeData.attributeData[(int) cConstants.Attributes.MaxHealth].levelValues[oldLevel] ) );
 			BattleManager.battleManager.uiManager.UpdateHPBarFrame( newLevel );
 		}
 

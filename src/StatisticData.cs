@@ -9,7 +9,7 @@ public class StatisticData
 	/// The length must equal the number of cConstants.Statistics values, since each one indexes
 	/// this array.
 	/// </summary>
-	public StatisticDef[] statisticData = new StatisticDef[14];
+	public StatisticDef[] statisticData = new StatisticDef[cConstants.statisticCount];
 	public StatisticData()
 	{
 		for (int i = 0; i < statisticData.Length; i++)
