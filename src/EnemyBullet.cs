@@ -31,10 +31,8 @@ public class EnemyBullet : MonoBehaviour {
 	}
 
 	void Update () {
-	{
         if (Clock.clock.isPaused == false)
             transform.Translate(Vector3.forward * bulletSpeed * Clock.clock.EnemyMoveTime());
-        }
 	}
 	
 	private void OnTriggerEnter(Collider other)

@@ -93,7 +93,7 @@ public class EnemyUnitAdvanced : MonoBehaviour {
 				GameObject bulletClone = (GameObject) Instantiate( bulletPrefab, new Vector3( posX, transform.position.y, posZ ), transform.rotation );
 				bulletClone.GetComponent<EnemyBullet>().SetDamage( damage );
 				bulletClone.GetComponent<EnemyBullet>().SetBulletSpeed( bulletSpeed );
-			;}
+			}
 		}
 	}
 }

@@ -251,7 +251,7 @@ public class UIManager : MonoBehaviour {
     /// throws on the unboxing casts.
     /// </summary>
     public void CreateWaveBonus(object[] parms) {
-        //                                          scoreBonus, goldBonus, percentage, priorDif, expansionBonus, expansionStatus, expansionIsComplete
+        //                                          killed, enemies, gold, points, index, timeLeft, challengeWave
 
         GameObject waveBonusCmp = Instantiate(Resources.Load("UI/prefabWaveBonus"), uiRoot.position, Quaternion.identity) as GameObject;
         waveBonusCmp.transform.parent = uiRoot;

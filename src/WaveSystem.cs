@@ -111,7 +111,7 @@ public class WaveSystem : MonoBehaviour
             // value and the length check stops further starts.
             if(_sequenceCount > 0 && curWaveTime >= curWaveNextSequence && curWaveNextSequence != -1 && curWaveSequenceCount < _waveSequenceTimes.Length)
             {
-                StartCoroutine("startSequence",new object[]{_wavesequence[curWaveSequenceCount] as SequenceDef,curWaveSequenceCount});
+                StartCoroutine("startSequence",new object[]{_wavesequence[curWaveSequenceCount],curWaveSequenceCount});
                 curWaveSequenceCount++;
                 if(curWaveSequenceCount < _waveSequenceTimes.Length)
                 {
@@ -224,7 +224,6 @@ public class WaveSystem : MonoBehaviour
 
         showedBonus = false;
 
-        int returnDialog = wave;
         curWave = wave;
         curWaveTime = 0;
 
@@ -386,7 +385,7 @@ public class WaveSystem : MonoBehaviour
             PlayerSettings.SetKey(PlayerSettings.PlayerKey.hardcoreDialogCount,1);
         }
 
-        return returnDialog;
+        return wave;
     }
 
     public void ModifyEnemyCounts(int amount)

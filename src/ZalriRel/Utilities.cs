@@ -54,8 +54,8 @@ namespace ZalriRel
 				newArray.Add(array[i]);
 				newInts.Add(value[i]);
 			}
-			// Each pass removes one element, so the loop stops once the lists are empty; the i--
-			// then i++ leave i at 0.
+			// Each pass removes one element, so the loop stops once the lists are empty; i stays
+			// at 0.
 			for (int i = 0; i < newArray.Count; ){
 				int maxVal = newInts[i];
 				int maxIndex = i;
@@ -70,8 +70,6 @@ namespace ZalriRel
 				sortedArray.Add(newArray[maxIndex]);
 				newArray.RemoveAt(maxIndex);
 				newInts.RemoveAt(maxIndex);
-				i--;
-				i++;
 			}
 			if(!highestToLowest)
 			{
@@ -143,7 +141,7 @@ namespace ZalriRel
 				GameObject label = (GameObject)Instantiate(labelPrefab, new Vector3(x,y,0), new Quaternion(0,0,0,0));
 				label.guiText.fontSize = size;
 				label.guiText.material.color = labelColor;
-				label.guiText.text = text.ToString();
+				label.guiText.text = text;
 			} else
 				Debug.LogError("Label prefab passed in is null.");
 		}
