@@ -48,11 +48,11 @@ public class AuxTurretManager : MonoBehaviour
 	
 	public void RemoveActiveTurret(int slotIndex)
 	{
-		if (GetActiveTurrets(slotIndex) != cConstants.AuxTurrets.None)
+		if (GetActiveTurret(slotIndex) != cConstants.AuxTurrets.None)
 		{
 			Destroy(slotObjects[slotIndex]);
 			// Setting level -1 marks the removed turret type as not owned.
-			BattleManager.battleManager.player.SetAuxTurretLevel(GetActiveTurrets (slotIndex), -1);
+			BattleManager.battleManager.player.SetAuxTurretLevel(GetActiveTurret (slotIndex), -1);
 			slotContentType[slotIndex] = cConstants.AuxTurrets.None;
 		}
 		else
@@ -67,7 +67,7 @@ public class AuxTurretManager : MonoBehaviour
 		return (int)BattleManager.battleManager.player.GetAttribute(cConstants.Attributes.TurretSlots, false);
 	}
 	
-	public cConstants.AuxTurrets GetActiveTurrets(int slotIndex)
+	public cConstants.AuxTurrets GetActiveTurret(int slotIndex)
 	{
 		return slotContentType[slotIndex];
 	}
@@ -121,7 +121,7 @@ public class AuxTurretManager : MonoBehaviour
 		//We only need to check the player's slots here as well.
 		for (int i = 0; i < maxSlotCount; i++)
 		{
-			if (GetActiveTurrets(i) == cConstants.AuxTurrets.None)
+			if (GetActiveTurret(i) == cConstants.AuxTurrets.None)
 			{
 				emptySlots.Add(i);
 			}
@@ -135,7 +135,7 @@ public class AuxTurretManager : MonoBehaviour
 		// Capped at slotCount, as in GetEmptySlots.
 		for (int i = 0; i < Mathf.Min(slotCount, GetPlayerSlots()); i++)
 		{
-			if (GetActiveTurrets(i) == cConstants.AuxTurrets.None)
+			if (GetActiveTurret(i) == cConstants.AuxTurrets.None)
 			{
 				return i;
 			}

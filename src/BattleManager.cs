@@ -192,9 +192,9 @@ public class BattleManager : MonoBehaviour
 	public float[] GetSpawnStartEnd()
 	{
 		// Max z comes first, so index 0 is the spawn edge and index 1 is the far end.
-		float[] widthArray = new float[2] { _bounds.max.z, _bounds.min.z };
+		float[] startEnd = new float[2] { _bounds.max.z, _bounds.min.z };
 		
-		return widthArray;
+		return startEnd;
 	}
 	
 	//Used to allow paused objects to keep their pause timer synced up

@@ -71,13 +71,13 @@ public class ButtonBuyUpgrade : MonoBehaviour
         GameObject[] buttons = GameObject.FindGameObjectsWithTag("ButtonBuy");
         for (int i = 0; i < buttons.Length; i++)
         {
-            int index = buttons[i].GetComponent<ButtonBuyUpgrade>().index;
-            AttributeDef _attributeDef = BattleManager.battleManager.player.attributeData.attributeData[index];
+            int attributeIndex = buttons[i].GetComponent<ButtonBuyUpgrade>().index;
+            AttributeDef _attributeDef = BattleManager.battleManager.player.attributeData.attributeData[attributeIndex];
 
             // Maxed attributes are skipped and keep whatever state they had.
             if (_attributeDef.level < _attributeDef.maxLevel)
             {
-                int cost = BattleManager.battleManager.player.attributeData.attributeData[index].upgradeCosts[BattleManager.battleManager.player.attributeData.attributeData[index].level];
+                int cost = BattleManager.battleManager.player.attributeData.attributeData[attributeIndex].upgradeCosts[BattleManager.battleManager.player.attributeData.attributeData[attributeIndex].level];
                 if (BattleManager.battleManager.player.GetGold() >= cost && _attributeDef.level < _attributeDef.maxLevel)
                 {
                     buttons[i].transform.parent.GetComponent<UIWidget>().color = Color.white;

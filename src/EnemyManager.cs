@@ -18,7 +18,7 @@ public class EnemyManager : MonoBehaviour
 		for (int i = 0; i < foundPatterns; i++)
 		{
 			GameObject childObj;
-			Vector3 modifiedVector;
+			Vector3 waypointPosition;
 			
 			childObj = GameObject.Find("Pattern" + i.ToString());
 			
@@ -32,13 +32,13 @@ public class EnemyManager : MonoBehaviour
 			
 			for (int j = 0; j < waypointCount; j++)
 			{
-				modifiedVector = childObj.transform.FindChild("Waypoint" + j.ToString()).transform.position;
+				waypointPosition = childObj.transform.FindChild("Waypoint" + j.ToString()).transform.position;
 				//Add it to the list
-				movementPatterns[i].waypoints.Add(modifiedVector);
+				movementPatterns[i].waypoints.Add(waypointPosition);
 				// Vector3 is a struct, so each list holds its own copy and can be changed apart
 				// from the others.
-				movementPatternsReversed[i].waypoints.Add(modifiedVector);
-				movementPatternsMirrored[i].waypoints.Add(modifiedVector);
+				movementPatternsReversed[i].waypoints.Add(waypointPosition);
+				movementPatternsMirrored[i].waypoints.Add(waypointPosition);
 			}
 			
 			// Reversing walks the same path from its last waypoint to its first.

@@ -156,10 +156,10 @@ public class EnemyUnit : MonoBehaviour{
 		
 		if(critHit){
 			
-			GameObject temp = (GameObject)Instantiate(PrefabManager.prefabManager.LBL_CriticalHit);
+			GameObject critLabel = (GameObject)Instantiate(PrefabManager.prefabManager.LBL_CriticalHit);
 			inWorldPos = UICamera.mainCamera.ViewportToWorldPoint(inWorldPos);
-			temp.transform.parent = BattleManager.battleManager.uiCamera.transform;
-			temp.transform.position = inWorldPos;
+			critLabel.transform.parent = BattleManager.battleManager.uiCamera.transform;
+			critLabel.transform.position = inWorldPos;
 		}
 		
 		// didEffect is set by the first death, so a later hit in the same frame rolls no loot.

@@ -13,7 +13,7 @@ public class HomingMissile : MonoBehaviour
     private float speed, acceleration;
     private int damage;
     private float colBuffer;
-    private float searchCheck, searchTimer;
+    private float searchInterval, searchTimer;
 
     void Awake()
     {
@@ -26,7 +26,7 @@ public class HomingMissile : MonoBehaviour
         damage = 15;
         colBuffer = 5.0f;
 
-        searchCheck = 2.0f;
+        searchInterval = 2.0f;
         searchTimer = 0;
     }
 
@@ -58,7 +58,7 @@ public class HomingMissile : MonoBehaviour
                 }
             }
             // if target is gone from stage OR doesn't exist, search for a new target every 2 seconds
-            if (_target == null && searchTimer >= searchCheck)
+            if (_target == null && searchTimer >= searchInterval)
             {
                 // Searches within 150 units, and the timer resets even when nothing is found, so
                 // the next try is two seconds later.

@@ -106,11 +106,11 @@ public class InputManager : MonoBehaviour
                 }
                 if (Input.GetKeyDown(KeyCode.Alpha1))
                 {
-                    // Cycles through item ids 1..GetTotalUpgrades(), wrapping back to 1 after the
+                    // Cycles through item ids 1..GetTotalItems(), wrapping back to 1 after the
                     // last one; id 0 is never spawned by this key.
                     BattleManager.battleManager.itemManager.SpawnItem(tempItemSpawn);
                     tempItemSpawn++;
-                    if (tempItemSpawn > BattleManager.battleManager.itemManager.GetTotalUpgrades())
+                    if (tempItemSpawn > BattleManager.battleManager.itemManager.GetTotalItems())
                     {
                         tempItemSpawn = 1;
                     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class ItemManager : MonoBehaviour
 {
     float spawnY;
-    int totalUpgrades = 25;
+    int totalItems = 25;
 
     /// <summary>
     /// -1 for posX or posZ means "pick a default": a random X within the spawn width and the spawn
@@ -30,8 +30,8 @@ public class ItemManager : MonoBehaviour
         return item;
     }
 
-    public int GetTotalUpgrades()
+    public int GetTotalItems()
     {
-        return totalUpgrades;
+        return totalItems;
     }
 }

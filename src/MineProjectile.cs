@@ -107,8 +107,8 @@ public class MineProjectile : MonoBehaviour
         for (int i = 0; i < clusterSpawns; i++)
         {
             // Instantiating gameObject copies this mine, including its raised clusterLevel.
-            GameObject _mPrime = (GameObject)Instantiate(gameObject, transform.position, transform.rotation);
-            MineProjectile mine = _mPrime.GetComponent<MineProjectile>();
+            GameObject clusterCopy = (GameObject)Instantiate(gameObject, transform.position, transform.rotation);
+            MineProjectile mine = clusterCopy.GetComponent<MineProjectile>();
             mine.SetClusterValues(damage, duration, clusterTimes);
             // First split gives level 1 (Spread, a line of copies), second gives level 2 (Radial,
             // a ring); deeper levels use no pattern.
@@ -134,12 +134,12 @@ public class MineProjectile : MonoBehaviour
                     // Centres the fan on the parent heading: with 3 spawns and 15 degrees the
                     // angles are -15, 0, +15 before negation.
                     rotator = ((clusterSpawns - 1) * clusterRotateOffset / 2 * -1) + (i * clusterRotateOffset);
-                    _mPrime.transform.Rotate(0, -rotator, 0);
+                    clusterCopy.transform.Rotate(0, -rotator, 0);
 
                     // Same centring for position along world x: with 3 spawns and offset 4 this
                     // gives -4, 0, +4.
                     offset = ((clusterSpawns - 1) * clusterOffset / 2 * -1) + (i * clusterOffset);
-                    _mPrime.transform.position = new Vector3(transform.position.x - offset, transform.position.y, transform.position.z);
+                    clusterCopy.transform.position = new Vector3(transform.position.x - offset, transform.position.y, transform.position.z);
 
                     break;
 
@@ -147,7 +147,7 @@ public class MineProjectile : MonoBehaviour
                     // Integer division: with 3 spawns the ring steps 120 degrees from a random
                     // start; counts that do not divide 360 leave a small gap.
                     rotator = startOffset + (360 / clusterSpawns * i);
-                    _mPrime.transform.Rotate(0, rotator, 0);
+                    clusterCopy.transform.Rotate(0, rotator, 0);
                     break;
 
                 default:

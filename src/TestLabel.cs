@@ -6,15 +6,15 @@ using UnityEngine;
 public class TestLabel : MonoBehaviour
 {
 
-    UILabel text;
+    UILabel label;
 
     void Awake()
     {
-        text = GetComponent<UILabel>();
+        label = GetComponent<UILabel>();
     }
     
     void Start()
     {
-        text.text = transform.parent.localScale.ToString();
+        label.text = transform.parent.localScale.ToString();
     }
 }

@@ -33,10 +33,10 @@ public class UIViewport : MonoBehaviour
 			// marker sets y because screen y grows upward.
 			Rect rect = new Rect(tl.x / Screen.width, br.y / Screen.height, (br.x - tl.x) / Screen.width, (tl.y - br.y) / Screen.height);
 			// Ortho size follows rect height, e.g. fullSize 1 at half screen height gives 0.5.
-			float aspect = fullSize * rect.height;
+			float size = fullSize * rect.height;
 
 			if (rect != mCam.rect) mCam.rect = rect;
-			if (mCam.orthographicSize != aspect) mCam.orthographicSize = aspect;
+			if (mCam.orthographicSize != size) mCam.orthographicSize = size;
 		}
 	}
 }

@@ -159,7 +159,7 @@ public class WaveSystem : MonoBehaviour
                         int powerupChance = Random.Range(1,100);
                         if(powerupChance <= _wavePowerupChance)
                         {
-                            BattleManager.battleManager.itemManager.SpawnItem(Random.Range(1,BattleManager.battleManager.itemManager.GetTotalUpgrades()),-1,-1);
+                            BattleManager.battleManager.itemManager.SpawnItem(Random.Range(1,BattleManager.battleManager.itemManager.GetTotalItems()),-1,-1);
                         }
 
                     }

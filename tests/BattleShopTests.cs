@@ -118,7 +118,7 @@ public class BattleShopTests : GameTest
 		Assert.True(Clock.clock.isPaused);
 		Assert.Equal(new[] { "Homing Missiles", "Mine Deployer", "Money Generator", "Charge Beam" }, Rows());
 		Click("Homing Missiles");
-		Assert.Equal(cConstants.AuxTurrets.HomingMissiles, Battle.auxTurretManager.GetActiveTurrets(0));
+		Assert.Equal(cConstants.AuxTurrets.HomingMissiles, Battle.auxTurretManager.GetActiveTurret(0));
 		Click("Homing Missiles");
 		Click("Homing Missiles");
 		string shop = Run("show");
@@ -139,7 +139,7 @@ public class BattleShopTests : GameTest
 		int gold = Player.GetGold();
 		Click("Homing Missiles", "buttonSell");
 		Assert.Equal(gold + 25, Player.GetGold());
-		Assert.Equal(cConstants.AuxTurrets.None, Battle.auxTurretManager.GetActiveTurrets(0));
+		Assert.Equal(cConstants.AuxTurrets.None, Battle.auxTurretManager.GetActiveTurret(0));
 		Assert.DoesNotContain("Slots full", Run("show"));
 	}
 
@@ -186,8 +186,8 @@ public class BattleShopTests : GameTest
 		Assert.Equal(2, Engine.Objects().Count(go => go.name == "labelSlotsFull"));
 		Click("Homing Missiles", "buttonSell");
 		Click("Mine Deployer");
-		Assert.Equal(cConstants.AuxTurrets.MineDeployer, Battle.auxTurretManager.GetActiveTurrets(0));
-		Assert.Equal(cConstants.AuxTurrets.ChargeBeam, Battle.auxTurretManager.GetActiveTurrets(1));
+		Assert.Equal(cConstants.AuxTurrets.MineDeployer, Battle.auxTurretManager.GetActiveTurret(0));
+		Assert.Equal(cConstants.AuxTurrets.ChargeBeam, Battle.auxTurretManager.GetActiveTurret(1));
 		Assert.Equal(100 - 25 - 25 + 6 - 25, Player.GetGold());
 
 		Click("Charge Beam");
