@@ -7,7 +7,8 @@ using UnityEngine.Hosting;
 namespace Example
 {
 	/// <summary>The host's commands. Each one that gives input (a tap, a key, the pointer, a slider,
-	/// a page message, a load) is followed by one frame, as input reaches the game inside a frame.</summary>
+	/// a page message, a load) is followed by one frame, as input reaches the game inside a frame; a tap,
+	/// hover, slider or message first runs the Starts that are due, as the engine does before input.</summary>
 	public static class Commands
 	{
 		public static void Run(string line)
@@ -34,6 +35,7 @@ namespace Example
 				case "count":
 					Engine.Out.WriteLine(words[1] + ": " + GameObject.FindGameObjectsWithTag(words[1]).Length);
 					return true;
+				case "click": case "hover": case "slide": case "send": Engine.Starts(); break;
 			}
 			switch (words[0])
 			{

@@ -575,12 +575,9 @@ namespace UnityEngine
 		}
 		#endregion
 
-		/// <summary>One frame: starts, triggers, Update, coroutines, LateUpdate, OnGUI, end of frame, destroys, a level load.</summary>
-		internal static void Frame()
+		/// <summary>Runs the Start of every enabled, active behaviour that has not had it.</summary>
+		internal static void Starts()
 		{
-			Time.frameCount++;
-			Time.time = (Time.frameCount - 1) * Time.deltaTime;
-
 			foreach (MonoBehaviour behaviour in pendingStarts.ToArray())
 			{
 				if (behaviour.destroyed) pendingStarts.Remove(behaviour);
@@ -591,6 +588,14 @@ namespace UnityEngine
 					Call(behaviour, "Start", null);
 				}
 			}
+		}
+
+		/// <summary>One frame: starts, triggers, Update, coroutines, LateUpdate, OnGUI, end of frame, destroys, a level load.</summary>
+		internal static void Frame()
+		{
+			Time.frameCount++;
+			Time.time = (Time.frameCount - 1) * Time.deltaTime;
+			Starts();
 			Triggers();
 			Broadcast("Update");
 			ResumeCoroutines(false);
@@ -660,6 +665,9 @@ namespace UnityEngine.Hosting
 		}
 
 		public static void Frame() { World.Frame(); }
+
+		/// <summary>Runs every Start that is due, as the engine does before a frame's input reaches the scripts.</summary>
+		public static void Starts() { World.Starts(); }
 
 		public static void Frames(int count)
 		{
